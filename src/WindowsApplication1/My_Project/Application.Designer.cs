@@ -79,4 +79,48 @@ namespace WindowsApplication1.My
             }
         }
     }
+
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [GeneratedCode("MyTemplate", "8.0.0.0")]
+    internal class MyApplication : WindowsFormsApplicationBase
+    {
+        [STAThread]
+        [DebuggerHidden]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static void Main(string[] Args)
+        {
+            MyProject.Application.Run(Args);
+        }
+
+        [DebuggerStepThrough]
+        public MyApplication()
+        {
+            this.EnableVisualStyles = true;
+            this.SaveMySettingsOnExit = true;
+        }
+
+        [DebuggerStepThrough]
+        protected override void OnCreateMainForm()
+        {
+            this.MainForm = new PrivateBrowser();
+        }
+    }
+
+    [StandardModule]
+    [HideModuleName]
+    [GeneratedCode("MyTemplate", "8.0.0.0")]
+    internal sealed class MyProject
+    {
+        private static readonly MyApplication m_MyApplication = new MyApplication();
+
+        [HelpKeyword("My.Application")]
+        internal static MyApplication Application
+        {
+            [DebuggerHidden]
+            get
+            {
+                return m_MyApplication;
+            }
+        }
+    }
 }
