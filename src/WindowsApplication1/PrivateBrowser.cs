@@ -100,10 +100,10 @@ namespace WindowsApplication1
 
             this.WebBrowser1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
             this.WebBrowser1.Location = new Point(-2, -3);
-            this.WebBrowser1.MinimumSize = new Size(0x14, 0x14);
+            this.WebBrowser1.MinimumSize = new Size(20, 20);
             this.WebBrowser1.Name = "WebBrowser1";
             this.WebBrowser1.ScriptErrorsSuppressed = true;
-            this.WebBrowser1.Size = new Size(0x3d6, 0x21e);
+            this.WebBrowser1.Size = new Size(982, 542);
             this.WebBrowser1.TabIndex = 0;
 
             this.TextBox1.Anchor = AnchorStyles.Bottom;
@@ -111,9 +111,9 @@ namespace WindowsApplication1
             this.TextBox1.Font = new Font("Maiandra GD", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.TextBox1.ForeColor = Color.Red;
             this.TextBox1.HideSelection = false;
-            this.TextBox1.Location = new Point(192, 0x221);
+            this.TextBox1.Location = new Point(192, 545);
             this.TextBox1.Name = "TextBox1";
-            this.TextBox1.Size = new Size(0x2cd, 0x15);
+            this.TextBox1.Size = new Size(717, 21);
             this.TextBox1.TabIndex = 1;
 
             this.Button1.Anchor = AnchorStyles.Bottom;
@@ -121,9 +121,9 @@ namespace WindowsApplication1
             this.Button1.DialogResult = DialogResult.Cancel;
             this.Button1.Font = new Font("Arial Rounded MT Bold", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Button1.ForeColor = SystemColors.Control;
-            this.Button1.Location = new Point(0x393, 0x221);
+            this.Button1.Location = new Point(915, 545);
             this.Button1.Name = "Button1";
-            this.Button1.Size = new Size(0x3b, 0x17);
+            this.Button1.Size = new Size(59, 23);
             this.Button1.TabIndex = 2;
             this.Button1.Text = "Search";
             this.Button1.UseVisualStyleBackColor = false;
@@ -132,9 +132,9 @@ namespace WindowsApplication1
             this.Button2.BackColor = Color.Crimson;
             this.Button2.Font = new Font("Arial Rounded MT Bold", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Button2.ForeColor = SystemColors.Control;
-            this.Button2.Location = new Point(0x7f, 0x221);
+            this.Button2.Location = new Point(127, 545);
             this.Button2.Name = "Button2";
-            this.Button2.Size = new Size(0x3b, 0x17);
+            this.Button2.Size = new Size(59, 23);
             this.Button2.TabIndex = 3;
             this.Button2.Text = "Refresh";
             this.Button2.UseVisualStyleBackColor = false;
@@ -143,9 +143,9 @@ namespace WindowsApplication1
             this.Button3.BackColor = Color.Crimson;
             this.Button3.Font = new Font("Arial Rounded MT Bold", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Button3.ForeColor = SystemColors.Control;
-            this.Button3.Location = new Point(-2, 0x221);
+            this.Button3.Location = new Point(-2, 545);
             this.Button3.Name = "Button3";
-            this.Button3.Size = new Size(0x3b, 0x17);
+            this.Button3.Size = new Size(59, 23);
             this.Button3.TabIndex = 4;
             this.Button3.Text = "Before";
             this.Button3.UseVisualStyleBackColor = false;
@@ -154,9 +154,9 @@ namespace WindowsApplication1
             this.Button4.BackColor = Color.Crimson;
             this.Button4.Font = new Font("Arial Rounded MT Bold", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Button4.ForeColor = SystemColors.Control;
-            this.Button4.Location = new Point(0x3e, 0x221);
+            this.Button4.Location = new Point(62, 545);
             this.Button4.Name = "Button4";
-            this.Button4.Size = new Size(0x3b, 0x17);
+            this.Button4.Size = new Size(59, 23);
             this.Button4.TabIndex = 5;
             this.Button4.Text = "After";
             this.Button4.UseVisualStyleBackColor = false;
@@ -164,7 +164,7 @@ namespace WindowsApplication1
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.DarkOliveGreen;
-            this.ClientSize = new Size(0x3d1, 0x23b);
+            this.ClientSize = new Size(977, 571);
             this.Controls.Add(this.Button4);
             this.Controls.Add(this.Button3);
             this.Controls.Add(this.Button2);
