@@ -47,11 +47,9 @@ namespace WindowsApplication1
                 if (__ENCList.Count == __ENCList.Capacity)
                 {
                     int index = 0;
-                    int idx = __ENCList.Count - 1;
-                    for (int i = 0; i <= idx; i += 1)
+                    for (int i = 0; i < __ENCList.Count; i += 1)
                     {
-                        var listItem = __ENCList[i];
-                        if (listItem.IsAlive)
+                        if (__ENCList[i].IsAlive)
                         {
                             if (i != index)
                                 __ENCList[index] = __ENCList[i];
@@ -98,7 +96,7 @@ namespace WindowsApplication1
             this.Button4 = new Button();
             this.SuspendLayout();
 
-            this.WebBrowser1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.WebBrowser1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.WebBrowser1.Location = new Point(-2, -3);
             this.WebBrowser1.MinimumSize = new Size(20, 20);
             this.WebBrowser1.Name = "WebBrowser1";

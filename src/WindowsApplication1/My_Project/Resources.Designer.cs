@@ -25,8 +25,7 @@ namespace WindowsApplication1.My.Resources
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager temp = new ResourceManager("WindowsApplication1.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new ResourceManager("WindowsApplication1.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
