@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
-using WindowsApplication1.My.Resources;
 
 namespace WindowsApplication1
 {
